@@ -127,10 +127,19 @@ namespace AutomateRecurringEntries
             get { return _view.UnpostedRevisions; }
         }
 
+        /// <summary>
+        /// Edits values through AccpacViewField: verified through Value, or put without verification.
+        /// </summary>
+        public void PutValue(int idx, object value, bool verify)
+        {
+            if (verify) Field(idx).Value = value;
+            else Field(idx).PutWithoutVerification(value);
+        }
+
         public AccpacViewField Field(int idx)
         {
             // idx is a field ID, such as the IDX_ constants, not a position in the field list.
-            return _view.Fields.FieldByID[idx];
+            return _view.Fields.FieldByID(idx);
         }
 
         /// <summary>

@@ -475,13 +475,13 @@ namespace AutomateRecurringEntries
             {
                 for (int i = 0; i < lengths.Length; i++)
                 {
-                    switch (v.Fields.FieldByID[idxs[i]].PresentationType)
+                    switch (v.Fields.FieldByID(idxs[i]).PresentationType)
                     {
                         case tagFieldPresentationTypeEnum.accpacPresentationTypeA:
-                            switch (v.Fields.FieldByID[idxs[i]].Type)
+                            switch (v.Fields.FieldByID(idxs[i]).Type)
                             {
                                 case tagFieldTypeEnum.accpacCharacter:
-                                    lengths[i] = v.Fields.FieldByID[idxs[i]].Size;
+                                    lengths[i] = v.Fields.FieldByID(idxs[i]).Size;
                                     break;
                                 case tagFieldTypeEnum.accpacDate:
                                     // Date fields in alphanumeric presentation get width 0, so
@@ -491,14 +491,14 @@ namespace AutomateRecurringEntries
                                 default:
                                     // The width of a numeric field is the longer printed form of
                                     // its minimum or maximum value, so either extreme fits.
-                                    lengths[i] = v.Fields.FieldByID[idxs[i]].MaxValue.ToString().Length > v.Fields.FieldByID[idxs[i]].MinValue.ToString().Length ? v.Fields.FieldByID[idxs[i]].MaxValue.ToString().Length : v.Fields.FieldByID[idxs[i]].MinValue.ToString().Length;
+                                    lengths[i] = v.Fields.FieldByID(idxs[i]).MaxValue.ToString().Length > v.Fields.FieldByID(idxs[i]).MinValue.ToString().Length ? v.Fields.FieldByID(idxs[i]).MaxValue.ToString().Length : v.Fields.FieldByID(idxs[i]).MinValue.ToString().Length;
                                     break;
                             }
                             break;
                         case tagFieldPresentationTypeEnum.accpacPresentationTypeM:
-                            if (v.Fields.FieldByID[idxs[i]].Type == tagFieldTypeEnum.accpacCharacter)
+                            if (v.Fields.FieldByID(idxs[i]).Type == tagFieldTypeEnum.accpacCharacter)
                             {
-                                lengths[i] = v.Fields.FieldByID[idxs[i]].Size;
+                                lengths[i] = v.Fields.FieldByID(idxs[i]).Size;
                             }
                             else
                             {
@@ -507,7 +507,7 @@ namespace AutomateRecurringEntries
                             break;
                         case tagFieldPresentationTypeEnum.accpacPresentationTypeL:
                             {
-                                AccpacViewFieldPresentsStrings field = v.Fields.FieldByID[idxs[i]].PresentationStrings;
+                                AccpacViewFieldPresentsStrings field = v.Fields.FieldByID(idxs[i]).PresentationStrings;
                                 // A list field is as wide as its longest presentation string.
                                 for (int j = 0; j < field.Count; j++)
                                 {
@@ -553,14 +553,14 @@ namespace AutomateRecurringEntries
                     if (lengths[i] > 0)
                     {
                         string sTmp = string.Empty;
-                        switch (v.Fields.FieldByID[idxs[i]].PresentationType)
+                        switch (v.Fields.FieldByID(idxs[i]).PresentationType)
                         {
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeA:
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeM:
-                                sTmp = v.Fields.FieldByID[idxs[i]].Value.ToString();
+                                sTmp = v.Fields.FieldByID(idxs[i]).Value.ToString();
                                 break;
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeL:
-                                sTmp = v.Fields.FieldByID[idxs[i]].PresentationStrings.FieldString;
+                                sTmp = v.Fields.FieldByID(idxs[i]).PresentationStrings.FieldString;
                                 break;
                         }
                         if (line.Length > 0) line.Append("  ");
