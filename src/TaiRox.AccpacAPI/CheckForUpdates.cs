@@ -28,7 +28,7 @@ namespace TaiRox.AccpacAPI
             AcceptButton = btnOK;
             try
             {
-                var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), AutomateRecurringEntries.Properties.Settings.Default.URLCheckForUpdates);
+                var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/"), AutomateRecurringEntries.Properties.Settings.Default.URLCheckForUpdates);
                 string latest;
                 using (var client = new WebClient()) latest = client.DownloadString(address);
                 // The first line that is not a # comment holds the release date, yyyy-MM-dd.
