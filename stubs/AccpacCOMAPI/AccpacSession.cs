@@ -20,15 +20,13 @@ namespace AccpacCOMAPI
         public AccpacErrors Errors { get; private set; }
         public string AppID { get; private set; }
         public bool IsOpened { get; private set; }
-        public string UserID { get; private set; }
-        public DateTime SessionDate { get; private set; }
         public string CompanyID { get { return _company == null ? "" : _company.Id; } }
         public string CompanyName { get { return _company == null ? "" : _company.Name; } }
 
         /// <summary>Sage 300's organizations, readable once the session is initialised.</summary>
         public AccpacOrganizations Organizations
         {
-            get { return new AccpacOrganizations(Sage300Data.Orgs.Select(o => new AccpacOrganization { ID = o.Id, Name = o.Name, Type = o.Type }).ToList()); }
+            get { return new AccpacOrganizations(Sage300Data.Orgs.Select(o => new AccpacOrganization { ID = o.Id, Type = o.Type }).ToList()); }
         }
 
         public void Init(string objectHandle, string appId, string programName, string appVersion)
@@ -50,8 +48,6 @@ namespace AccpacCOMAPI
                 throw new Exception(error);
             }
             _company = company;
-            UserID = userId.Trim().ToUpper();
-            SessionDate = sessionDate;
             IsOpened = true;
         }
 
@@ -124,7 +120,6 @@ namespace AccpacCOMAPI
     public class AccpacOrganization
     {
         public string ID { get; set; }
-        public string Name { get; set; }
         /// <summary>"System" for a system database, "Production" for a company.</summary>
         public string Type { get; set; }
     }

@@ -48,13 +48,13 @@ namespace AccpacCOMAPI
             { "GL0043", new Recurring { Ledger = "GL", BatchView = "GL0008", Options = "GL0005", NumberField = 23, From = 4, To = 5, Date = 1, Status = 8, Type = "5" } },
         };
 
-        // Posting view: batch view, batch range fields, and the ready and posted status values.
-        private class Posting { public string BatchView; public int From, To; public object Ready, Posted; }
+        // Posting view: batch view, batch range fields, the batch status field and its ready and posted values.
+        private class Posting { public string BatchView; public int From, To, Status; public object Ready, Posted; }
         private static readonly Dictionary<string, Posting> PostingViews = new Dictionary<string, Posting>
         {
-            { "AR0048", new Posting { BatchView = "AR0031", From = 2, To = 3, Ready = (short)7, Posted = (short)3 } },
-            { "AP0039", new Posting { BatchView = "AP0020", From = 2, To = 3, Ready = (short)7, Posted = (short)3 } },
-            { "GL0030", new Posting { BatchView = "GL0008", From = 3, To = 4, Ready = "9", Posted = "3" } },
+            { "AR0048", new Posting { BatchView = "AR0031", From = 2, To = 3, Status = 7, Ready = (short)7, Posted = (short)3 } },
+            { "AP0039", new Posting { BatchView = "AP0020", From = 2, To = 3, Status = 7, Ready = (short)7, Posted = (short)3 } },
+            { "GL0030", new Posting { BatchView = "GL0008", From = 3, To = 4, Status = 8, Ready = "9", Posted = "3" } },
         };
 
         private readonly AccpacDBLink _link;
@@ -208,11 +208,10 @@ namespace AccpacCOMAPI
         private void PostBatches(Posting p)
         {
             var batches = _link.Company.Table(p.BatchView);
-            int status = p.BatchView == "GL0008" ? 8 : 7;
             foreach (var batch in batches.Where(b => Sage300Data.CompareKeys(b[1], Record[p.From]) >= 0 && Sage300Data.CompareKeys(b[1], Record[p.To]) <= 0
-                                                    && Convert.ToString(b[status]) == Convert.ToString(p.Ready)))
+                                                    && Convert.ToString(b[p.Status]) == Convert.ToString(p.Ready)))
             {
-                batch[status] = p.Posted;
+                batch[p.Status] = p.Posted;
                 Session.Errors.Add(string.Format("Batch {0} was posted.", batch[1]), tagErrorPriority.accpacErrInformational);
             }
         }

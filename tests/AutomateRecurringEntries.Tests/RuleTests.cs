@@ -34,7 +34,6 @@ namespace AutomateRecurringEntries.Tests
 
                 // Cancel ends each wait after its first second, so the waits can be read off the log.
                 var backoff = new Logging { Delay = 1, MaximumDelay = 30, Canceled = true };
-                var lines = new List<string>();
                 backoff.TextBox = new System.Windows.Forms.TextBox { Multiline = true };
                 Assert.False(backoff.BinaryExponentialBackoff(1));
                 Assert.False(backoff.BinaryExponentialBackoff(5));
