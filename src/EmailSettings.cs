@@ -267,8 +267,9 @@ namespace AutomateRecurringEntries
                         if (accpacLink != null) { CSEMLAUD.Log(accpacLink, mailer, email); }
                         return true;
                     }
-                    //If test email fails, then try with Autofix off and Start TLS and SMTPSSL set to false
-                    if (bTestEmail)
+                    //If test email fails, then try with Autofix off and Start TLS and SMTPSSL set to false,
+                    //but only without an account, so no credentials go out in clear text
+                    if (bTestEmail && string.IsNullOrEmpty(Account))
                     {
                         if (mailer.StartTLS || mailer.SmtpSsl)
                         {

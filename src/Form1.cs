@@ -260,6 +260,8 @@ namespace AutomateRecurringEntries
 
                     // Each enabled source gets a new session, and the transaction date from
                     // settings becomes its session date.
+                    // The previous source's session is logged off before the next one replaces it.
+                    if (_accpac != null) _accpac.Logoff();
                     _accpac = new AccpacLink { CompanyId = source.CompanyId, UserId = _settings.Accpac.Userid, Password = _settings.Accpac.ClearPassword, SystemDate = _settings.Recurring.TransactionDate };
                     var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[2];
                     try
@@ -1190,12 +1192,14 @@ namespace AutomateRecurringEntries
                 sources.Add(source);
             }
             _settings.Recurring.Sources = sources;
-            _settings.Delay = Convert.ToInt32(txtDelay.Text);
-            _settings.MaximumDelay = Convert.ToInt32(txtMaxDelay.Text);
+            // A number box left empty leaves its setting as it was.
+            int number;
+            if (int.TryParse(txtDelay.Text, out number)) _settings.Delay = number;
+            if (int.TryParse(txtMaxDelay.Text, out number)) _settings.MaximumDelay = number;
 
             _settings.Email.Notification = chkSendMailTo.Checked;
             _settings.Email.ServerName = txtSmtpServer.Text;
-            _settings.Email.ServerPort = Convert.ToInt32(txtSmtpPort.Text);
+            if (int.TryParse(txtSmtpPort.Text, out number)) _settings.Email.ServerPort = number;
             _settings.Email.EnableSsl = chkEnableSSL.Checked;
             _settings.Email.Account = txtSMTPAccountName.Text;
             _settings.Email.ClearPassword = txtSMTPPassword.Text;
@@ -2204,7 +2208,7 @@ namespace AutomateRecurringEntries
             }
             if (string.IsNullOrEmpty(txtTaskName.Text))
             {
-                Logging.DisplayError("In order to create a Scheduled Task the '" + txtTaskName.Text + "' cannot be blank.");
+                Logging.DisplayError("In order to create a Scheduled Task the '" + lblTaskName.Text + "' cannot be blank.");
                 return;
             }
             try

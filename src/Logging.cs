@@ -233,7 +233,7 @@ namespace AutomateRecurringEntries
                 else
                 {
                     TextBox.Text = string.Empty;
-                    line = original;
+                    line = original.Length > TextBox.MaxLength ? original.Substring(0, TextBox.MaxLength) : original;
                 }
 
                 overflow = line.Length + TextBox.Text.Length;

@@ -172,7 +172,11 @@ namespace AutomateRecurringEntries
             if (x == null || y == null)
                 return false;
             return x.CompanyId == y.CompanyId
-                   && x.RecurringId == y.RecurringId;
+                   && x.RecurringId == y.RecurringId
+                   && x.RangeFrom == y.RangeFrom
+                   && x.RangeTo == y.RangeTo
+                   && x.Enabled == y.Enabled
+                   && x.Post == y.Post;
         }
 
         public int GetHashCode(Source obj)

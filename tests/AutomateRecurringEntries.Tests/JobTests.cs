@@ -218,6 +218,10 @@ namespace AutomateRecurringEntries.Tests
                 Control<CheckBox>(form, "chkEnableSSL").Checked = true;
                 Assert.Contains("so it should be unchecked", Assert.Single(Ui.Boxes(() => Click(form, "btnMailTest_Click"))));
                 Assert.Equal(2, smtp.Messages.Count);
+                // With an account, the test does not retry without SSL, so no password goes out in clear text.
+                Control<TextBox>(form, "txtSMTPAccountName").Text = "ops";
+                Assert.Contains("failed. See Log tab", Assert.Single(Ui.Boxes(() => Click(form, "btnMailTest_Click"), DialogResult.No)));
+                Assert.Equal(2, smtp.Messages.Count);
 
                 Control<TextBox>(form, "txtSmtpPort").Text = SmtpListener.ClosedPort().ToString();
                 var boxes = Ui.Boxes(() => Click(form, "btnMailTest_Click"), DialogResult.No);
@@ -323,6 +327,8 @@ namespace AutomateRecurringEntries.Tests
                 Assert.Equal(new object[] { "SAMOLD", "Older", "A/P Recurring Payables", "A", "M", false, true }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 
                 var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Control<TextBox>(opened, "txtDelay").Text = "";
+                Control<TextBox>(opened, "txtSmtpPort").Text = "";
                 Assert.Empty(Ui.Boxes(() => Call(opened, "Form1_FormClosing", opened, closing)));
                 Control<TextBox>(opened, "txtTaskName").Text = "Changed";
                 Assert.Contains("Do you want to save them", Assert.Single(Ui.Boxes(() => Call(opened, "Form1_FormClosing", opened, closing), DialogResult.Cancel)));
@@ -383,7 +389,7 @@ namespace AutomateRecurringEntries.Tests
                 File.WriteAllText(file, "<SETTINGS />");
                 Control<TextBox>(form, "txtSettingsFile").Text = file;
                 Control<TextBox>(form, "txtTaskName").Text = "";
-                Assert.Contains("'' cannot be blank", Assert.Single(Ui.Boxes(() => Click(form, "btnCreateScheduledTask_Click"))));
+                Assert.Contains("'Job Name' cannot be blank", Assert.Single(Ui.Boxes(() => Click(form, "btnCreateScheduledTask_Click"))));
             });
         }
 

@@ -42,6 +42,15 @@ namespace AutomateRecurringEntries.Tests
                 Assert.Contains("Waiting 2 minutes", text);
                 Assert.Contains("Waiting 30 minutes", text);
                 Assert.Contains("maximum wait time of 30 minutes", text);
+
+                // A line longer than the box holds replaces its text, cut to the box's limit.
+                var box = new System.Windows.Forms.TextBox { Multiline = true, MaxLength = 20 };
+                var screen = new Logging { TextBox = box };
+                screen.Screen("first");
+                var longLine = new System.Threading.Thread(() => screen.Screen(new string('x', 30))) { IsBackground = true };
+                longLine.Start();
+                Assert.True(longLine.Join(10000));
+                Assert.Equal(new string('x', 20), box.Text);
             });
         }
 
@@ -57,6 +66,10 @@ namespace AutomateRecurringEntries.Tests
             settings.Recurring.Sources = new List<Source> { new Source { CompanyId = "SAMLTD", Changed = false } };
             Assert.False(settings.Changed);
             settings.Recurring.Sources[0].Post = false;
+            Assert.True(settings.Changed);
+            // A source with the same key but other values is a change, even where their hashes could meet.
+            settings.Changed = false;
+            settings.Recurring.Sources = new List<Source> { new Source { CompanyId = "SAMLTD", Post = true, Enabled = false, Changed = false } };
             Assert.True(settings.Changed);
             settings.Changed = false;
             settings.Email.ClearPassword = settings.Email.ClearPassword;
