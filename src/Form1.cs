@@ -371,11 +371,11 @@ namespace AutomateRecurringEntries
         {
             _vARRCUR = new AccpacViewHandle("AR0059");
             _vARIVPT = new AccpacViewHandle("AR0048");
-            _vARIBC = new AccpacViewHandle("AR0031");
+            _vARIBC = new AccpacViewHandle(ARIBC.ROTOID);
             _vARIBH = new AccpacViewHandle("AR0032");
-            _vARIBD = new AccpacViewHandle("AR0033");
+            _vARIBD = new AccpacViewHandle(ARIBD.ROTOID);
             _vARIBHO = new AccpacViewHandle("AR0402");
-            _vARIBDO = new AccpacViewHandle("AR0401");
+            _vARIBDO = new AccpacViewHandle(ARIBDO.ROTOID);
             _vARIBS = new AccpacViewHandle("AR0034");
 
             _vARRCUR.Open(_accpac.CompanyDbLink);
@@ -539,12 +539,11 @@ namespace AutomateRecurringEntries
             try
             {
                 // The key is set to the batch number read before Process. The filter keeps only
-                // batches whose fields 6 and 7 hold the listed values, and only the first record
-                // fetched is posted.
-                _vARIBC.PutValue(1, nextARInvoiceBatch, false);
+                // recurring batches that are still open, and only the first record fetched is posted.
+                _vARIBC.PutValue(ARIBC.IDX_CNTBTCH, nextARInvoiceBatch, false);
                 // A/R and A/P filter on short integer values, while the G/L filter compares quoted
                 // strings.
-                string browse = string.Format("({0}={1}) AND ({2}={3})", _vARIBC.Field(6).Name, (short) 3, _vARIBC.Field(7).Name, (short) 1);
+                string browse = string.Format("({0}={1}) AND ({2}={3})", _vARIBC.Field(ARIBC.IDX_BTCHTYPE).Name, ARIBC.BTCHTYPE_Recurring, _vARIBC.Field(ARIBC.IDX_BTCHSTTS).Name, ARIBC.BTCHSTTS_Open);
                 _vARIBC.Browse(browse, true);
                 // No matching record means nothing was created that can be posted, so the method
                 // logs this and returns without throwing.
@@ -554,7 +553,7 @@ namespace AutomateRecurringEntries
                     // a message is logged.
                     if (ForceARBatchListing)
                     {
-                        _log.Append(string.Format("A/R Recurring Charges batch {0} must be printed first before it can be posted.", _vARIBC.GetValue(1)));
+                        _log.Append(string.Format("A/R Recurring Charges batch {0} must be printed first before it can be posted.", _vARIBC.GetValue(ARIBC.IDX_CNTBTCH)));
                         return;
                     }
                 }
@@ -563,22 +562,22 @@ namespace AutomateRecurringEntries
                     _log.Append("No A/R Recurring Charges batch created that can be posted.");
                     return;
                 }
-                _log.Append(string.Format("Setting A/R Recurring Charges batch {0} 'Ready To Post'.", _vARIBC.GetValue(1)));
-                // Field 7 is changed and saved with Update before the posting view runs. If Update
-                // throws, nothing is posted.
-                _vARIBC.PutValue(7, (short) 7, true);
+                _log.Append(string.Format("Setting A/R Recurring Charges batch {0} 'Ready To Post'.", _vARIBC.GetValue(ARIBC.IDX_CNTBTCH)));
+                // The status is saved with Update before the posting view runs. If Update throws,
+                // nothing is posted.
+                _vARIBC.PutValue(ARIBC.IDX_BTCHSTTS, ARIBC.BTCHSTTS_ReadyToPost, true);
                 _vARIBC.Update();
-                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} started...", _vARIBC.GetValue(1)));
+                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} started...", _vARIBC.GetValue(ARIBC.IDX_CNTBTCH)));
                 _vARIVPT.PutValue(1, (short) 0, true);
                 // From and to are both this batch number, so at most one batch is posted per
                 // source.
-                _vARIVPT.PutValue(2, _vARIBC.GetValue(1), true);
-                _vARIVPT.PutValue(3, _vARIBC.GetValue(1), true);
+                _vARIVPT.PutValue(2, _vARIBC.GetValue(ARIBC.IDX_CNTBTCH), true);
+                _vARIVPT.PutValue(3, _vARIBC.GetValue(ARIBC.IDX_CNTBTCH), true);
                 _vARIVPT.Process();
                 _log.Nesting++;
                 _log.Append(_accpac.Session);
                 _log.Nesting--;
-                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} succeeded.", _vARIBC.GetValue(1)));
+                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} succeeded.", _vARIBC.GetValue(ARIBC.IDX_CNTBTCH)));
             }
             catch (Exception exception)
             {
@@ -586,20 +585,20 @@ namespace AutomateRecurringEntries
                 // because CloseARViews runs only in ProcessAR's finally, after this method
                 // returns.
                 _log.Append(_accpac.Session, "PostARRecurringBatch", exception);
-                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} failed.", _vARIBC.GetValue(1)), EventLogEntryType.Error);
+                _log.Append(string.Format("Posting A/R Recurring Charges batch {0} failed.", _vARIBC.GetValue(ARIBC.IDX_CNTBTCH)), EventLogEntryType.Error);
             }
         }
 
         private void OpenAPViews()
         {
-            _vAPRCUR = new AccpacViewHandle("AP0066");
-            _vAPIVPT = new AccpacViewHandle("AP0039");
-            _vAPIBC = new AccpacViewHandle("AP0020");
-            _vAPIBH = new AccpacViewHandle("AP0021");
-            _vAPIBD = new AccpacViewHandle("AP0022");
-            _vAPIBHO = new AccpacViewHandle("AP0402");
-            _vAPIBDO = new AccpacViewHandle("AP0401");
-            _vAPIBS = new AccpacViewHandle("AP0023");
+            _vAPRCUR = new AccpacViewHandle(APRCUR.ROTOID);
+            _vAPIVPT = new AccpacViewHandle(APIVPT.ROTOID);
+            _vAPIBC = new AccpacViewHandle(APIBC.ROTOID);
+            _vAPIBH = new AccpacViewHandle(APIBH.ROTOID);
+            _vAPIBD = new AccpacViewHandle(APIBD.ROTOID);
+            _vAPIBHO = new AccpacViewHandle(APIBHO.ROTOID);
+            _vAPIBDO = new AccpacViewHandle(APIBDO.ROTOID);
+            _vAPIBS = new AccpacViewHandle(APIBS.ROTOID);
 
             _vAPRCUR.Open(_accpac.CompanyDbLink);
             _vAPIVPT.Open(_accpac.CompanyDbLink);
@@ -685,17 +684,17 @@ namespace AutomateRecurringEntries
                 // Same rule as the A/R path: taken before Process so the search for the new batch
                 // starts at it.
                 int iNextAPInvoiceBatch = NextAPInvoiceBatch;
-                _vAPRCUR.PutValue(3, (short) 0, true);
-                _vAPRCUR.PutValue(4, source.RangeFrom, true);
-                _vAPRCUR.PutValue(5, source.RangeTo, true);
-                _vAPRCUR.PutValue(13, (short) 0, true);
-                _vAPRCUR.PutValue(1, dateRunDate.Value, true);
-                _vAPRCUR.PutValue(14, (short) 1, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_SELECTBY, APRCUR.SELECTBY_RecurringPayableCode, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_RECURRFROM, source.RangeFrom, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_RECURRTO, source.RangeTo, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_SWDATEMETH, APRCUR.SWDATEMETH_RunDate, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_DATERUN, dateRunDate.Value, true);
+                _vAPRCUR.PutValue(APRCUR.IDX_SWBTCHMETH, APRCUR.SWBTCHMETH_NewBatch, true);
                 _vAPRCUR.Process();
                 _log.Append(_accpac.Session);
-                // A nonzero value in field 12 after Process ends this source without posting, even
+                // A status other than Processed ends this source without posting, even
                 // when Post is set.
-                if (Convert.ToInt16(_vAPRCUR.GetValue(12)) != 0) return;
+                if (Convert.ToInt16(_vAPRCUR.GetValue(APRCUR.IDX_STATUS)) != APRCUR.STATUS_Processed) return;
                 if (source.Post) PostAPRecurringBatch(iNextAPInvoiceBatch);
             }
             catch (Exception exception)
@@ -712,8 +711,8 @@ namespace AutomateRecurringEntries
         {
             get
             {
-                object parms = new int[] { 3 };
-                var parmValues = (object[])_accpac.CompanyDbLink.ParamGet("AP0002", ref parms);
+                object parms = new int[] { APP02.IDX_INVCBTCH };
+                var parmValues = (object[])_accpac.CompanyDbLink.ParamGet(APP02.ROTOID, ref parms);
                 return Convert.ToInt32(parmValues[0]);
             }
         }
@@ -722,8 +721,8 @@ namespace AutomateRecurringEntries
         {
             get
             {
-                object sParm = new int[] { 5 };
-                var confValues = (object[])_accpac.CompanyDbLink.ParamGet("AP0001", ref sParm);
+                object sParm = new int[] { APP01.IDX_SWFRCLST };
+                var confValues = (object[])_accpac.CompanyDbLink.ParamGet(APP01.ROTOID, ref sParm);
                 return Convert.ToInt16(confValues[0]) != 0;
             }
         }
@@ -737,14 +736,14 @@ namespace AutomateRecurringEntries
         {
             try
             {
-                _vAPIBC.PutValue(1, nextAPInvoiceBatch, false);
-                string browse = string.Format("({0}={1}) AND ({2}={3})", _vAPIBC.Field(6).Name, (short) 4, _vAPIBC.Field(7).Name, (short) 1);
+                _vAPIBC.PutValue(APIBC.IDX_CNTBTCH, nextAPInvoiceBatch, false);
+                string browse = string.Format("({0}={1}) AND ({2}={3})", _vAPIBC.Field(APIBC.IDX_BTCHTYPE).Name, APIBC.BTCHTYPE_Recurring, _vAPIBC.Field(APIBC.IDX_BTCHSTTS).Name, APIBC.BTCHSTTS_Open);
                 _vAPIBC.Browse(browse, true);
                 if (_vAPIBC.Fetch())
                 {
                     if (ForceAPBatchListing)
                     {
-                        _log.Append(string.Format("A/P Recurring Payables batch {0} must be printed first before it can be posted.", _vAPIBC.GetValue(1)));
+                        _log.Append(string.Format("A/P Recurring Payables batch {0} must be printed first before it can be posted.", _vAPIBC.GetValue(APIBC.IDX_CNTBTCH)));
                         return;
                     }
                 }
@@ -753,31 +752,31 @@ namespace AutomateRecurringEntries
                     _log.Append("No A/P Recurring Payables batch created that can be posted.");
                     return;
                 }
-                _log.Append(string.Format("Setting A/P Recurring Payables batch {0} 'Ready To Post'.", _vAPIBC.GetValue(1)));
-                _vAPIBC.PutValue(7, (short) 7, true);
+                _log.Append(string.Format("Setting A/P Recurring Payables batch {0} 'Ready To Post'.", _vAPIBC.GetValue(APIBC.IDX_CNTBTCH)));
+                _vAPIBC.PutValue(APIBC.IDX_BTCHSTTS, APIBC.BTCHSTTS_ReadyToPost, true);
                 _vAPIBC.Update();
-                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} started...", _vAPIBC.GetValue(1)));
-                _vAPIVPT.PutValue(1, (short) 0, true);
-                _vAPIVPT.PutValue(2, _vAPIBC.GetValue(1), true);
-                _vAPIVPT.PutValue(3, _vAPIBC.GetValue(1), true);
+                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} started...", _vAPIBC.GetValue(APIBC.IDX_CNTBTCH)));
+                _vAPIVPT.PutValue(APIVPT.IDX_SWALLBTCH, APIVPT.SWALLBTCH_DoNoPostAllBatches, true);
+                _vAPIVPT.PutValue(APIVPT.IDX_BATCHIDFR, _vAPIBC.GetValue(APIBC.IDX_CNTBTCH), true);
+                _vAPIVPT.PutValue(APIVPT.IDX_BATCHIDTO, _vAPIBC.GetValue(APIBC.IDX_CNTBTCH), true);
                 _vAPIVPT.Process();
                 _log.Nesting++;
                 _log.Append(_accpac.Session);
                 _log.Nesting--;
-                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} succeeded.", _vAPIBC.GetValue(1)));
+                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} succeeded.", _vAPIBC.GetValue(APIBC.IDX_CNTBTCH)));
             }
             catch (Exception exception)
             {
                 _log.Append(_accpac.Session, "PostAPRecurringBatch", exception);
-                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} failed.", _vAPIBC.GetValue(1)), EventLogEntryType.Error);
+                _log.Append(string.Format("Posting A/P Recurring Payables batch {0} failed.", _vAPIBC.GetValue(APIBC.IDX_CNTBTCH)), EventLogEntryType.Error);
             }
         }
 
         private void OpenGLViews()
         {
-            _vGLCRE = new AccpacViewHandle("GL0043");
-            _vGLBCTL = new AccpacViewHandle("GL0008");
-            _vGLJPST = new AccpacViewHandle("GL0030");
+            _vGLCRE = new AccpacViewHandle(GLCRE.ROTOID);
+            _vGLBCTL = new AccpacViewHandle(GLBCTL.ROTOID);
+            _vGLJPST = new AccpacViewHandle(GLJPST.ROTOID);
             _vGLCRE.Open(_accpac.CompanyDbLink);
             _vGLBCTL.Open(_accpac.CompanyDbLink);
             _vGLJPST.Open(_accpac.CompanyDbLink);
@@ -823,16 +822,16 @@ namespace AutomateRecurringEntries
                 // For G/L the stored value is incremented and zero-padded in NextGLBatch, and it
                 // too must be taken before Process.
                 string sNextBatch = NextGLBatch;
-                _vGLCRE.PutValue(3, (short) 0, true);
-                _vGLCRE.PutValue(4, source.RangeFrom, true);
-                _vGLCRE.PutValue(5, source.RangeTo, true);
-                _vGLCRE.PutValue(1, dateRunDate.Value, true);
-                _vGLCRE.PutValue(9, (short) 1, true);
+                _vGLCRE.PutValue(GLCRE.IDX_SELECTBY, GLCRE.SELECTBY_RecurringEntryCode, true);
+                _vGLCRE.PutValue(GLCRE.IDX_RECFROM, source.RangeFrom, true);
+                _vGLCRE.PutValue(GLCRE.IDX_RECTO, source.RangeTo, true);
+                _vGLCRE.PutValue(GLCRE.IDX_DATERUN, dateRunDate.Value, true);
+                _vGLCRE.PutValue(GLCRE.IDX_SWBTCHMETH, GLCRE.SWBTCHMETH_NewBatch, true);
                 _vGLCRE.Process();
                 _log.Append(_accpac.Session);
-                // A nonzero value in field 8 after Process ends this source without posting, even
+                // A status other than Processed ends this source without posting, even
                 // when Post is set.
-                if (Convert.ToInt16(_vGLCRE.GetValue(8)) != 0) return;
+                if (Convert.ToInt16(_vGLCRE.GetValue(GLCRE.IDX_STATUS)) != GLCRE.STATUS_Processed) return;
                 if (source.Post) PostGLBatch(sNextBatch);
             }
             catch (Exception exception)
@@ -849,11 +848,11 @@ namespace AutomateRecurringEntries
         {
             get
             {
-                object parms = new int[] {23};
-                var parmValues = (object[])_accpac.CompanyDbLink.ParamGet("GL0005", ref parms);
+                object parms = new int[] { GLOPT.IDX_NEXTBTCHNO };
+                var parmValues = (object[])_accpac.CompanyDbLink.ParamGet(GLOPT.ROTOID, ref parms);
                 // The result is a string key, unlike the integer A/R and A/P batch numbers. A
                 // stored 41 gives "000042"; a result of seven or more digits comes back unpadded.
-                return (Convert.ToString(Convert.ToInt32(parmValues[0]) + 1)).PadLeft(6, '0');
+                return Convert.ToString(Convert.ToInt32(parmValues[0]) + 1).PadLeft(GLBCTL.LEN_BATCHID, '0');
             }
         }
 
@@ -861,8 +860,8 @@ namespace AutomateRecurringEntries
         {
             get
             {
-                object sParm = new int[] { 12 };
-                var confValues = (object[])_accpac.CompanyDbLink.ParamGet("GL0005", ref sParm);
+                object sParm = new int[] { GLOPT.IDX_SWPRTPBTCH };
+                var confValues = (object[])_accpac.CompanyDbLink.ParamGet(GLOPT.ROTOID, ref sParm);
                 return Convert.ToInt16(confValues[0]) != 0;
             }
         }
@@ -876,14 +875,14 @@ namespace AutomateRecurringEntries
         {
             try
             {
-                _vGLBCTL.PutValue(1, nextGLBatch, false);
-                string browse = "(" + _vGLBCTL.Field(7).Name + "=\"5\") AND (" + _vGLBCTL.Field(8).Name + "=\"1\")";
+                _vGLBCTL.PutValue(GLBCTL.IDX_BATCHID, nextGLBatch, false);
+                string browse = "(" + _vGLBCTL.Field(GLBCTL.IDX_BATCHTYPE).Name + "=\"" + GLBCTL.BATCHTYPE_Recurring + "\") AND (" + _vGLBCTL.Field(GLBCTL.IDX_BATCHSTAT).Name + "=\"" + GLBCTL.BATCHSTAT_Open + "\")";
                 _vGLBCTL.Browse(browse, true);
                 if (_vGLBCTL.Fetch())
                 {
                     if (ForceGLBatchListing)
                     {
-                        _log.Append(string.Format("G/L Recurring Entries batch {0} must be printed first before it can be posted.", _vGLBCTL.GetValue(1)));
+                        _log.Append(string.Format("G/L Recurring Entries batch {0} must be printed first before it can be posted.", _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID)));
                         return;
                     }
                 }
@@ -892,23 +891,23 @@ namespace AutomateRecurringEntries
                     _log.Append("No G/L Recurring Entries batch created that can be posted.");
                     return;
                 }
-                _log.Append(string.Format("Setting G/L Recurring Entries batch {0} 'Ready To Post'.", _vGLBCTL.GetValue(1)));
-                _vGLBCTL.PutValue(8, "9", true);
+                _log.Append(string.Format("Setting G/L Recurring Entries batch {0} 'Ready To Post'.", _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID)));
+                _vGLBCTL.PutValue(GLBCTL.IDX_BATCHSTAT, GLBCTL.BATCHSTAT_ReadyToPost, true);
                 _vGLBCTL.Update();
-                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} started...", _vGLBCTL.GetValue(1)));
-                _vGLJPST.PutValue(1, (short) 0, true);
-                _vGLJPST.PutValue(3, _vGLBCTL.GetValue(1), true);
-                _vGLJPST.PutValue(4, _vGLBCTL.GetValue(1), true);
+                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} started...", _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID)));
+                _vGLJPST.PutValue(GLJPST.IDX_ALLBTCHSW, GLJPST.ALLBTCHSW_PostByBatchRange, true);
+                _vGLJPST.PutValue(GLJPST.IDX_BATCHIDFR, _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID), true);
+                _vGLJPST.PutValue(GLJPST.IDX_BATCHIDTO, _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID), true);
                 _vGLJPST.Process();
                 _log.Nesting++;
                 _log.Append(_accpac.Session);
                 _log.Nesting--;
-                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} succeeded.", _vGLBCTL.GetValue(1)));
+                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} succeeded.", _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID)));
             }
             catch (Exception exception)
             {
                 _log.Append(_accpac.Session, "PostGLRecurringBatch", exception);
-                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} failed.", _vGLBCTL.GetValue(1)), EventLogEntryType.Error);
+                _log.Append(string.Format("Posting G/L Recurring Entries batch {0} failed.", _vGLBCTL.GetValue(GLBCTL.IDX_BATCHID)), EventLogEntryType.Error);
             }
         }
 
@@ -1070,10 +1069,10 @@ namespace AutomateRecurringEntries
                             if (tb != null) tb.MaxLength = 16;
                             break;
                         case Source.RecurringEntryId.APRecurringPayables:
-                            if (tb != null) tb.MaxLength = 16;
+                            if (tb != null) tb.MaxLength = APRCUR.LEN_RECURRFROM;
                             break;
                         case Source.RecurringEntryId.GLRecurringEntries:
-                            if (tb != null) tb.MaxLength = 16;
+                            if (tb != null) tb.MaxLength = GLCRE.LEN_RECFROM;
                             break;
                     }
                     break;
