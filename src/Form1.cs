@@ -108,7 +108,7 @@ namespace AutomateRecurringEntries
                 // empty list exits with code 2. Unattended runs skip this step, so the company
                 // column then holds only the IDs that LoadForm adds.
                 if (!LoadOrgs()) Environment.Exit(2);
-                var cbo = (DataGridViewComboBoxColumn)dgRecurring.Columns[0];
+                var cbo = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnSourceCompanyId];
                 cbo.Items.Clear();
                 foreach (var org in _orgs)
                     cbo.Items.Add(org.Key);
@@ -263,7 +263,7 @@ namespace AutomateRecurringEntries
                     // The previous source's session is logged off before the next one replaces it.
                     if (_accpac != null) _accpac.Logoff();
                     _accpac = new AccpacLink { CompanyId = source.CompanyId, UserId = _settings.Accpac.Userid, Password = _settings.Accpac.ClearPassword, SystemDate = _settings.Recurring.TransactionDate };
-                    var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[2];
+                    var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnRecurringId];
                     try
                     {
                         // cboRecurring.Items is indexed by the RecurringEntryId value, so the enum
@@ -1090,7 +1090,7 @@ namespace AutomateRecurringEntries
                     e.Cancel = true;
                     return;
                 }
-                var column = (DataGridViewComboBoxColumn)dgRecurring.Columns[0];
+                var column = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnSourceCompanyId];
                 // A combo cell accepts only values present in its items, so a typed ID is added to
                 // the items before it is stored in the cell.
                 if (!column.Items.Contains(e.FormattedValue))
@@ -1124,22 +1124,22 @@ namespace AutomateRecurringEntries
             {
                 dgRecurring.Rows.Insert(iRow, 1);
                 DataGridViewRow row = dgRecurring.Rows[iRow];
-                var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[2];
-                var cboCompany = (DataGridViewComboBoxColumn)dgRecurring.Columns[0];
+                var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnRecurringId];
+                var cboCompany = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnSourceCompanyId];
                 // IDs from the file that are not among the listed companies are added to the combo
                 // items, or the cell would reject the value.
                 if (!cboCompany.Items.Contains(source.CompanyId))
                 {
                     cboCompany.Items.Add(source.CompanyId);
                 }
-                row.Cells[0].Value = source.CompanyId;
-                row.Cells[1].Value = source.CompanyName;
+                row.Cells[ColumnSourceCompanyId].Value = source.CompanyId;
+                row.Cells[ColumnSourceCompanyName].Value = source.CompanyName;
                 // The saved RecurringId selects the display text by index into the combo items.
-                row.Cells[2].Value = cboRecurring.Items[(int)source.RecurringId].ToString();
-                row.Cells[3].Value = source.RangeFrom;
-                row.Cells[4].Value = source.RangeTo;
-                row.Cells[5].Value = source.Post;
-                row.Cells[6].Value = source.Enabled;
+                row.Cells[ColumnRecurringId].Value = cboRecurring.Items[(int)source.RecurringId].ToString();
+                row.Cells[ColumnRangeFrom].Value = source.RangeFrom;
+                row.Cells[ColumnRangeTo].Value = source.RangeTo;
+                row.Cells[ColumnPostEntries].Value = source.Post;
+                row.Cells[ColumnEnabled].Value = source.Enabled;
                 iRow++;
             }
             txtDelay.Text = _settings.Delay.ToString(CultureInfo.InvariantCulture);
@@ -1176,16 +1176,16 @@ namespace AutomateRecurringEntries
             foreach (DataGridViewRow row in dgRecurring.Rows)
             {
                 if (row.IsNewRow) continue;
-                var cbo = (DataGridViewComboBoxCell)row.Cells[2];
+                var cbo = (DataGridViewComboBoxCell)row.Cells[ColumnRecurringId];
                 var source = new Source
                 {
-                    CompanyId = row.Cells[0].FormattedValue.ToString(),
-                    CompanyName = row.Cells[1].FormattedValue.ToString(),
-                    RecurringId = (Source.RecurringEntryId)(cbo.Items.IndexOf(row.Cells[2].Value)),
-                    RangeFrom = row.Cells[3].FormattedValue.ToString(),
-                    RangeTo = row.Cells[4].FormattedValue.ToString(),
-                    Post = Convert.ToBoolean(row.Cells[5].FormattedValue.ToString()),
-                    Enabled = Convert.ToBoolean(row.Cells[6].FormattedValue.ToString()),
+                    CompanyId = row.Cells[ColumnSourceCompanyId].FormattedValue.ToString(),
+                    CompanyName = row.Cells[ColumnSourceCompanyName].FormattedValue.ToString(),
+                    RecurringId = (Source.RecurringEntryId)cbo.Items.IndexOf(row.Cells[ColumnRecurringId].Value),
+                    RangeFrom = row.Cells[ColumnRangeFrom].FormattedValue.ToString(),
+                    RangeTo = row.Cells[ColumnRangeTo].FormattedValue.ToString(),
+                    Post = Convert.ToBoolean(row.Cells[ColumnPostEntries].FormattedValue.ToString()),
+                    Enabled = Convert.ToBoolean(row.Cells[ColumnEnabled].FormattedValue.ToString()),
                     Changed = false
                 };
                 sources.Add(source);
@@ -1986,14 +1986,14 @@ namespace AutomateRecurringEntries
         {
             switch (e.ColumnIndex)
             {
-                case 5:
+                case ColumnPostEntries:
                     if (e.Value == null)
                     {
                         var source = new Source();
                         e.Value = source.Post;
                     }
                     break;
-                case 6:
+                case ColumnEnabled:
                     if (e.Value == null)
                     {
                         var source = new Source();
@@ -2010,13 +2010,13 @@ namespace AutomateRecurringEntries
         private void dgRecurring_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             if (!dgRecurring.Rows[e.RowIndex].IsNewRow) return;
-            if (e.ColumnIndex == 0) return;
-            if (dgRecurring.Rows[e.RowIndex].Cells[0].FormattedValue == null) 
+            if (e.ColumnIndex == ColumnSourceCompanyId) return;
+            if (dgRecurring.Rows[e.RowIndex].Cells[ColumnSourceCompanyId].FormattedValue == null) 
             {
                 e.Cancel = true;
                 return;
             }
-            if (string.IsNullOrEmpty(dgRecurring.Rows[e.RowIndex].Cells[0].FormattedValue.ToString()))
+            if (string.IsNullOrEmpty(dgRecurring.Rows[e.RowIndex].Cells[ColumnSourceCompanyId].FormattedValue.ToString()))
                 e.Cancel = true;
         }
 
@@ -2105,11 +2105,11 @@ namespace AutomateRecurringEntries
 
         private void dgRecurring_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
         {
-            var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[2];
+            var cboRecurring = (DataGridViewComboBoxColumn)dgRecurring.Columns[ColumnRecurringId];
             var source = new Source();
             // A new row starts with the text of the default RecurringId, picked by index into the
             // combo items.
-            e.Row.Cells[2].Value = cboRecurring.Items[(int)source.RecurringId].ToString();
+            e.Row.Cells[ColumnRecurringId].Value = cboRecurring.Items[(int)source.RecurringId].ToString();
         }
 
         private void dgRecurring_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
