@@ -53,12 +53,12 @@ namespace AutomateRecurringEntries
         internal System.Windows.Forms.Label lblTaskName;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         internal System.Windows.Forms.Button btnSourceSignonTest;
-        internal System.Windows.Forms.Label lblFtpDelay1;
-        internal System.Windows.Forms.Label lblFtpRetries1;
+        internal System.Windows.Forms.Label lblDelayRange;
+        internal System.Windows.Forms.Label lblMaxDelayRange;
         internal System.Windows.Forms.TextBox txtDelay;
         internal System.Windows.Forms.TextBox txtMaxDelay;
-        internal System.Windows.Forms.Label lblFtpDelay;
-        internal System.Windows.Forms.Label lblFtpRetries;
+        internal System.Windows.Forms.Label lblDelay;
+        internal System.Windows.Forms.Label lblMaxDelay;
         private System.Windows.Forms.GroupBox groupSage300LoginInformation;
         internal System.Windows.Forms.Button btnSignOnTest;
         internal System.Windows.Forms.TextBox txtAccpacPassword;
@@ -77,7 +77,7 @@ namespace AutomateRecurringEntries
         private System.Windows.Forms.DataGridViewTextBoxColumn RangeFrom;
         private System.Windows.Forms.DataGridViewTextBoxColumn RangeTo;
         private System.Windows.Forms.DataGridViewCheckBoxColumn PostEntries;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn EnableConsolidation;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn SourceEnabled;
         internal System.Windows.Forms.Button btnStartTaskScheduler;
         internal System.Windows.Forms.Button btnCreateScheduledTask;
         private System.Windows.Forms.ToolStripMenuItem checkForProductUpdatesToolStripMenuItem;
@@ -140,14 +140,14 @@ namespace AutomateRecurringEntries
             this.RangeFrom = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RangeTo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PostEntries = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.EnableConsolidation = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.SourceEnabled = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Tabemail = new System.Windows.Forms.TabPage();
-            this.lblFtpDelay1 = new System.Windows.Forms.Label();
-            this.lblFtpRetries1 = new System.Windows.Forms.Label();
+            this.lblDelayRange = new System.Windows.Forms.Label();
+            this.lblMaxDelayRange = new System.Windows.Forms.Label();
             this.txtDelay = new System.Windows.Forms.TextBox();
             this.txtMaxDelay = new System.Windows.Forms.TextBox();
-            this.lblFtpDelay = new System.Windows.Forms.Label();
-            this.lblFtpRetries = new System.Windows.Forms.Label();
+            this.lblDelay = new System.Windows.Forms.Label();
+            this.lblMaxDelay = new System.Windows.Forms.Label();
             this.chkSendMailTo = new System.Windows.Forms.CheckBox();
             this.gpbEmail = new System.Windows.Forms.GroupBox();
             this.txtMailSubject = new System.Windows.Forms.TextBox();
@@ -589,7 +589,7 @@ namespace AutomateRecurringEntries
             this.RangeFrom,
             this.RangeTo,
             this.PostEntries,
-            this.EnableConsolidation});
+            this.SourceEnabled});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -655,20 +655,20 @@ namespace AutomateRecurringEntries
             this.PostEntries.Name = "PostEntries";
             this.PostEntries.Width = 70;
             // 
-            // EnableConsolidation
+            // SourceEnabled
             // 
-            this.EnableConsolidation.HeaderText = "Enabled";
-            this.EnableConsolidation.Name = "EnableConsolidation";
-            this.EnableConsolidation.Width = 50;
+            this.SourceEnabled.HeaderText = "Enabled";
+            this.SourceEnabled.Name = "SourceEnabled";
+            this.SourceEnabled.Width = 50;
             // 
             // Tabemail
             // 
-            this.Tabemail.Controls.Add(this.lblFtpDelay1);
-            this.Tabemail.Controls.Add(this.lblFtpRetries1);
+            this.Tabemail.Controls.Add(this.lblDelayRange);
+            this.Tabemail.Controls.Add(this.lblMaxDelayRange);
             this.Tabemail.Controls.Add(this.txtDelay);
             this.Tabemail.Controls.Add(this.txtMaxDelay);
-            this.Tabemail.Controls.Add(this.lblFtpDelay);
-            this.Tabemail.Controls.Add(this.lblFtpRetries);
+            this.Tabemail.Controls.Add(this.lblDelay);
+            this.Tabemail.Controls.Add(this.lblMaxDelay);
             this.Tabemail.Controls.Add(this.chkSendMailTo);
             this.Tabemail.Controls.Add(this.gpbEmail);
             this.Tabemail.Location = new System.Drawing.Point(4, 22);
@@ -679,25 +679,25 @@ namespace AutomateRecurringEntries
             this.Tabemail.Text = "Email Notification";
             this.Tabemail.UseVisualStyleBackColor = true;
             // 
-            // lblFtpDelay1
+            // lblDelayRange
             // 
-            this.lblFtpDelay1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblFtpDelay1.AutoSize = true;
-            this.lblFtpDelay1.Location = new System.Drawing.Point(266, 324);
-            this.lblFtpDelay1.Name = "lblFtpDelay1";
-            this.lblFtpDelay1.Size = new System.Drawing.Size(80, 13);
-            this.lblFtpDelay1.TabIndex = 7;
-            this.lblFtpDelay1.Text = "(0 - 99 Minutes)";
+            this.lblDelayRange.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblDelayRange.AutoSize = true;
+            this.lblDelayRange.Location = new System.Drawing.Point(266, 324);
+            this.lblDelayRange.Name = "lblDelayRange";
+            this.lblDelayRange.Size = new System.Drawing.Size(80, 13);
+            this.lblDelayRange.TabIndex = 7;
+            this.lblDelayRange.Text = "(0 - 99 Minutes)";
             // 
-            // lblFtpRetries1
+            // lblMaxDelayRange
             // 
-            this.lblFtpRetries1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblFtpRetries1.AutoSize = true;
-            this.lblFtpRetries1.Location = new System.Drawing.Point(266, 292);
-            this.lblFtpRetries1.Name = "lblFtpRetries1";
-            this.lblFtpRetries1.Size = new System.Drawing.Size(86, 13);
-            this.lblFtpRetries1.TabIndex = 4;
-            this.lblFtpRetries1.Text = "(0 - 999 Minutes)";
+            this.lblMaxDelayRange.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblMaxDelayRange.AutoSize = true;
+            this.lblMaxDelayRange.Location = new System.Drawing.Point(266, 292);
+            this.lblMaxDelayRange.Name = "lblMaxDelayRange";
+            this.lblMaxDelayRange.Size = new System.Drawing.Size(86, 13);
+            this.lblMaxDelayRange.TabIndex = 4;
+            this.lblMaxDelayRange.Text = "(0 - 999 Minutes)";
             // 
             // txtDelay
             // 
@@ -721,27 +721,27 @@ namespace AutomateRecurringEntries
             this.txtMaxDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDelay_KeyDown);
             this.txtMaxDelay.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDelay_KeyPress);
             // 
-            // lblFtpDelay
+            // lblDelay
             // 
-            this.lblFtpDelay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblFtpDelay.AutoSize = true;
-            this.lblFtpDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblFtpDelay.Location = new System.Drawing.Point(1, 325);
-            this.lblFtpDelay.Name = "lblFtpDelay";
-            this.lblFtpDelay.Size = new System.Drawing.Size(189, 16);
-            this.lblFtpDelay.TabIndex = 5;
-            this.lblFtpDelay.Text = "Delay Between Retry Attempts";
+            this.lblDelay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblDelay.AutoSize = true;
+            this.lblDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDelay.Location = new System.Drawing.Point(1, 325);
+            this.lblDelay.Name = "lblDelay";
+            this.lblDelay.Size = new System.Drawing.Size(189, 16);
+            this.lblDelay.TabIndex = 5;
+            this.lblDelay.Text = "Delay Between Retry Attempts";
             // 
-            // lblFtpRetries
+            // lblMaxDelay
             // 
-            this.lblFtpRetries.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblFtpRetries.AutoSize = true;
-            this.lblFtpRetries.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblFtpRetries.Location = new System.Drawing.Point(1, 292);
-            this.lblFtpRetries.Name = "lblFtpRetries";
-            this.lblFtpRetries.Size = new System.Drawing.Size(138, 16);
-            this.lblFtpRetries.TabIndex = 2;
-            this.lblFtpRetries.Text = "Maximum Delay Time";
+            this.lblMaxDelay.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblMaxDelay.AutoSize = true;
+            this.lblMaxDelay.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMaxDelay.Location = new System.Drawing.Point(1, 292);
+            this.lblMaxDelay.Name = "lblMaxDelay";
+            this.lblMaxDelay.Size = new System.Drawing.Size(138, 16);
+            this.lblMaxDelay.TabIndex = 2;
+            this.lblMaxDelay.Text = "Maximum Delay Time";
             // 
             // chkSendMailTo
             // 
