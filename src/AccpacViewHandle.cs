@@ -38,9 +38,8 @@ namespace AutomateRecurringEntries
         {
             if ((View != null) && (views != null))
             {
-                AccpacView view = View;
                 object composites = Composites(views);
-                view.Compose(ref composites);
+                View.Compose(ref composites);
             }
         }
         public void Close()
@@ -68,26 +67,24 @@ namespace AutomateRecurringEntries
             {
                 return null;
             }
-            object[] objRt = new object[names.Count];
+            object[] composites = new object[names.Count];
             for (int i = 0; i < names.Count; i++)
             {
-                objRt[i] = null;
+                composites[i] = null;
                 foreach (AccpacViewHandle view in views)
                 {
                     string viewid = names.Item(i).Trim();
                     if (view.View.ViewID.Trim().Equals(viewid))
                     {
-                        objRt[i] = view.View;
+                        composites[i] = view.View;
                         break;
                     }
                 }
             }
 
-            object[] to = objRt;
-
             // The name list is only needed to build the array, so it is released before returning.
             Marshal.FinalReleaseComObject(names);
-            return to;
+            return composites;
         }
         public object GetValue(int idx)
         {

@@ -245,7 +245,7 @@ namespace AutomateRecurringEntries
                     mailer.StartTLS = EnableSsl;
                     mailer.SmtpUsername = Account;
                     mailer.SmtpPassword = ClearPassword;
-                    var email = new Email{};
+                    var email = new Email();
                     email.From = From;
 
                     // Add the recipients

@@ -953,9 +953,7 @@ namespace AutomateRecurringEntries
             Application.DoEvents();
         }
 
-        private void btnProcess_Click(object sender, EventArgs e
-
-            )
+        private void btnProcess_Click(object sender, EventArgs e)
         {
             // Only an explicit Yes proceeds; the default button is No.
             if (
@@ -1862,7 +1860,7 @@ namespace AutomateRecurringEntries
                     log.Screen(string.Format(Resources.MSG_STARTED, string.Format(Resources.MSG_SIGNING_ON_TO, target.CompanyId)));
                     try
                     {
-                        string wResult;
+                        string sResult;
                         // No log is passed here; results reach the Log tab through log.Screen.
                         if (target.Login(null))
                         {
@@ -1878,15 +1876,15 @@ namespace AutomateRecurringEntries
                                 !string.IsNullOrEmpty(target.Session.CompanyName))
                                 _orgs[target.Session.CompanyID] = target.Session.CompanyName;
 
-                            wResult = string.Format(Resources.MSG_SUCCEEDED,
+                            sResult = string.Format(Resources.MSG_SUCCEEDED,
                                                     string.Format(Resources.MSG_SIGNING_ON_TO, target.CompanyId));
                         }
                         else
                         {
-                            wResult = string.Format(Resources.MSG_FAILED, string.Format(Resources.MSG_SIGNING_ON_TO, target.CompanyId));
+                            sResult = string.Format(Resources.MSG_FAILED, string.Format(Resources.MSG_SIGNING_ON_TO, target.CompanyId));
                             bFailed = true;
                         }
-                        log.Screen(wResult);
+                        log.Screen(sResult);
                     }
                     catch (Exception exception)
                     {
@@ -1928,14 +1926,14 @@ namespace AutomateRecurringEntries
         {
             Graphics g = ppeArgs.Graphics;
             int count = 0;
-            int topMargin = ppeArgs.MarginBounds.Left;
+            int leftMargin = ppeArgs.MarginBounds.Left;
             int yPos = ppeArgs.MarginBounds.Top;
             string line = null;
             float linesPerPage = ppeArgs.MarginBounds.Height / txtLog.Font.GetHeight(g);
             while (count < linesPerPage && ((line = _readerLog.ReadLine()) != null))
             {
                 float yPosition = yPos + (count * txtLog.Font.GetHeight(g));
-                g.DrawString(line, txtLog.Font, Brushes.Black, topMargin, yPosition, new StringFormat());
+                g.DrawString(line, txtLog.Font, Brushes.Black, leftMargin, yPosition, new StringFormat());
                 count++;
             }
             // Another page is requested whenever the last read returned a line.
@@ -2029,7 +2027,7 @@ namespace AutomateRecurringEntries
                 // by one space and underlined with '_'.
                 var maxWidths = new int[dg.ColumnCount];
                 for (int i = 0; i < dg.ColumnCount; i++)
-                    maxWidths[i] = (dg.Columns[i].HeaderText).Length;
+                    maxWidths[i] = dg.Columns[i].HeaderText.Length;
 
                 foreach (DataGridViewRow row in dg.Rows)
                 {

@@ -308,13 +308,13 @@ namespace AutomateRecurringEntries
 
             // The directory listing is a snapshot; CreateNew still guards against a file that
             // appears after it was taken.
-            var filestems = new System.Collections.Generic.HashSet<string>(Directory.GetFiles(LogFilePath));
+            var existingFiles = new System.Collections.Generic.HashSet<string>(Directory.GetFiles(LogFilePath));
 
             for (int attempt = 0; attempt < maxAttempts; ++attempt)
             {
                 string newName = attempt == 0 ? defaultName : string.Format("{0} ({1}){2}", baseName, attempt, extension);
                 string newPathName = Path.Combine(LogFilePath, newName);
-                if (!filestems.Contains(newPathName))
+                if (!existingFiles.Contains(newPathName))
                 {
                     try
                     {
@@ -507,13 +507,13 @@ namespace AutomateRecurringEntries
                             break;
                         case tagFieldPresentationTypeEnum.accpacPresentationTypeL:
                             {
-                                AccpacViewFieldPresentsStrings field = v.Fields.FieldByID(idxs[i]).PresentationStrings;
+                                AccpacViewFieldPresentsStrings presentationStrings = v.Fields.FieldByID(idxs[i]).PresentationStrings;
                                 // A list field is as wide as its longest presentation string.
-                                for (int j = 0; j < field.Count; j++)
+                                for (int j = 0; j < presentationStrings.Count; j++)
                                 {
-                                    if (field.String[j].Length > lengths[i])
+                                    if (presentationStrings.String[j].Length > lengths[i])
                                     {
-                                        lengths[i] = field.String[j].Length;
+                                        lengths[i] = presentationStrings.String[j].Length;
                                     }
                                 }
                                 break;
@@ -552,19 +552,19 @@ namespace AutomateRecurringEntries
                 {
                     if (lengths[i] > 0)
                     {
-                        string sTmp = string.Empty;
+                        string sValue = string.Empty;
                         switch (v.Fields.FieldByID(idxs[i]).PresentationType)
                         {
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeA:
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeM:
-                                sTmp = v.Fields.FieldByID(idxs[i]).Value.ToString();
+                                sValue = v.Fields.FieldByID(idxs[i]).Value.ToString();
                                 break;
                             case tagFieldPresentationTypeEnum.accpacPresentationTypeL:
-                                sTmp = v.Fields.FieldByID(idxs[i]).PresentationStrings.FieldString;
+                                sValue = v.Fields.FieldByID(idxs[i]).PresentationStrings.FieldString;
                                 break;
                         }
                         if (line.Length > 0) line.Append("  ");
-                        line.Append(sTmp.PadRight(lengths[i]));
+                        line.Append(sValue.PadRight(lengths[i]));
                     }
                 }
                 // When every column is hidden, no empty line is written.
